@@ -23,7 +23,7 @@ namespace CyvaZo.Tests
         }
 
         /// <summary>Opens the dialog for a log from first to last, as the calling program does,
-        /// runs inside once it is up and closes it if inside did not.</summary>
+        /// runs inside once it is up, and ends it with Abort if inside left it open.</summary>
         private static DialogResult Show(Historic_certificate dialog, DateTime first, DateTime last, Action<Historic_certificate> inside)
         {
             dialog.dateTimeStart.MinDate = first;
@@ -34,7 +34,7 @@ namespace CyvaZo.Tests
             {
                 try { inside(dialog); }
                 catch (Exception e) { failure = e; }
-                if (dialog.Visible) dialog.Close();
+                if (dialog.Visible) dialog.DialogResult = DialogResult.Abort;
             };
             DialogResult result = dialog.ShowDialog();
             if (failure != null) throw new Exception("inside the dialog", failure);
